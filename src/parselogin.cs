@@ -64,9 +64,9 @@ public class parselogin : MonoBehaviour {
 				}
 				else if (t != null) {
 					Debug.Log("*******Error message "+t.Exception.Message);
-					ParseException error = (ParseException)t.Exception.InnerExceptions[0];
+					var error = t.Exception.InnerExceptions[0];
 					Debug.Log("Error message "+error.Message);
-					Debug.Log("Error code: " + error.Code);
+					Debug.Log("Error code: " + (error as ParseException)?.Code);
 				}
 			});
 			
