@@ -38,11 +38,11 @@ public class parselogin : MonoBehaviour {
 				if(t!=null && !t.IsFaulted && !t.IsCanceled && t.Result!=null)
 				{
 					Debug.Log("Registration was successful!");
-					string list = t.Result;
+					string answer = t.Result;
 					
 					Debug.Log("here is a team now 21 ");
 					
-					if(list.Equals("1")){
+					if(answer.Equals("1")){
 						Debug.Log("here is a team now 71 ");
 						
 						if(firstCall!=1){
